@@ -50,7 +50,7 @@ namespace ClassLibrary1
             else
             {
                 // We got a string. So we need to get a width and a height.
-                char sep = culture.TextInfo.ListSeparator[0];
+                char sep = (culture ?? System.Globalization.CultureInfo.CurrentCulture).TextInfo.ListSeparator[0];
                 // Any non-null value that is not a string fails this cast.
                 string strValue = (string)value;
                 // Only the first character of the list separator is used. Text with fewer than two
@@ -91,7 +91,7 @@ namespace ClassLibrary1
                 TypeConverter converter = TypeDescriptor.GetConverter(typeof(int));
 
                 // Build a string like so: 123;145
-                char sep = culture.TextInfo.ListSeparator[0];
+                char sep = (culture ?? System.Globalization.CultureInfo.CurrentCulture).TextInfo.ListSeparator[0];
                 // Length is written first and Width second. Parsing passes the fields to the Size
                 // constructor in the order they appear.
                 string[] str = new string[]

@@ -47,6 +47,10 @@ namespace ClassLibrary1.Tests
             Size size = (Size)_property.Converter.ConvertFrom(null, _culture, text);
             Assert.Equal(145, size.Width);
             Assert.Equal("", _property.Converter.ConvertToString(null, _culture, null));
+
+            // The overloads without a culture argument use the current culture.
+            text = (string)_property.Converter.ConvertTo(new Size(7, 8), typeof(string));
+            Assert.Equal(8, ((Size)_property.Converter.ConvertFromString(text)).Width);
         }
 
         [Fact]
